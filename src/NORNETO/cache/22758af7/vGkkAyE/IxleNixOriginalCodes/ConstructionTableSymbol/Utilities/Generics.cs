@@ -1,0 +1,71 @@
+using Autodesk.Revit.DB;
+using System;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace TableTools.Utilities.Generics
+{
+  public class Comparint<T> : IEqualityComparer<T>
+  {
+    private EqualsComparer<T> f_equalsComparer;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public Comparint()
+    {
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public Comparint(EqualsComparer<T> e) => this.f_equalsComparer = e;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public bool Equals(T x, T y) => this.f_equalsComparer != null && this.f_equalsComparer(x, y);
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public int GetHashCode(T obj) => ((object) obj).ToString().GetHashCode();
+  }
+
+  public class LevelComparer : IComparer<Autodesk.Revit.DB.Level>
+  {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public int Compare(Autodesk.Revit.DB.Level x, Autodesk.Revit.DB.Level y) => x.Elevation.CompareTo(y.Elevation);
+  }
+
+  public class DistanceComparer : IComparer<XYZ>
+  {
+    private XYZ m_refPoint;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public DistanceComparer(XYZ refPoint) => this.m_refPoint = refPoint;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public int Compare(XYZ pt1, XYZ pt2) => pt1.DistanceTo(this.m_refPoint).CompareTo(pt2.DistanceTo(this.m_refPoint));
+  }
+
+  public class AngleComparer : IComparer<XYZ>
+  {
+    private XYZ m_refPoint;
+    private XYZ m_center;
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public AngleComparer(XYZ refPoint, XYZ center)
+    {
+      this.m_refPoint = refPoint;
+      this.m_center = center;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public int Compare(XYZ pt1, XYZ pt2)
+    {
+      XYZ vector1 = this.m_refPoint - this.m_center;
+      XYZ vector2 = pt1 - this.m_center;
+      XYZ vector3 = pt2 - this.m_center;
+      double d1 = vector1.AngleOnPlaneTo(vector2, XYZ.BasisZ);
+      if (Math.Abs(d1 - Math.PI * 2.0) < 1E-06)
+        d1 = 0.0;
+      double d2 = vector1.AngleOnPlaneTo(vector3, XYZ.BasisZ);
+      if (Math.Abs(d2 - Math.PI * 2.0) < 1E-06)
+        d2 = 0.0;
+      return d1.CompareTo(d2);
+    }
+  }
+}
