@@ -89,7 +89,7 @@ namespace TableTools.Utilities
         this.Dispose();
         return false;
       }
-      if (this.m_Value > this.m_pgbTotal.Maximum)
+      if (this.m_Value >= this.m_pgbTotal.Maximum)
       {
         this.Dispose();
         return false;

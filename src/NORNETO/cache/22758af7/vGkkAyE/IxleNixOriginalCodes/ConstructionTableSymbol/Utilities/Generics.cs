@@ -5,6 +5,8 @@ using System.Runtime.CompilerServices;
 
 namespace TableTools.Utilities.Generics
 {
+  public delegate bool EqualsComparer<T>(T x, T y);
+
   public class Comparint<T> : IEqualityComparer<T>
   {
     private EqualsComparer<T> f_equalsComparer;

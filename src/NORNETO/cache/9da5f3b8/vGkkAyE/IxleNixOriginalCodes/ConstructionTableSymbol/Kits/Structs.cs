@@ -3,6 +3,10 @@ using System.Runtime.CompilerServices;
 
 namespace TableTools.Kits
 {
+  public enum PenColor
+  {
+  }
+
   public struct CurveInfo
   {
     private Autodesk.Revit.DB.Curve m_Curve;
