@@ -20,6 +20,6 @@ namespace TableTools.Properties
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    static Settings() => TableTools.Properties.Settings.defaultInstance = (TableTools.Properties.Settings) ApplicationSettingsBase.Synchronized((SettingsBase) new TableTools.Properties.Settings());
+    static Settings() => TableTools.Properties.Settings.defaultInstance = (TableTools.Properties.Settings) ApplicationSettingsBase.Synchronized(new TableTools.Properties.Settings());
   }
 }

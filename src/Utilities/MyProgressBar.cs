@@ -44,7 +44,7 @@ namespace TableTools.Utilities
       this.m_lblTotalInfo.Height = 18;
       this.m_lblTotalInfo.Left = 16;
       this.m_lblTotalInfo.Top = 5;
-      this.m_lblTotalInfo.Parent = (Control) this.m_frmProgressBar;
+      this.m_lblTotalInfo.Parent = this.m_frmProgressBar;
       foreach (KeyValuePair<int, string> subType in subTypeInfoList)
         this.m_MaxValue += subType.Key;
       this.m_pgbTotal = new ProgressBar();
@@ -53,20 +53,20 @@ namespace TableTools.Utilities
       this.m_pgbTotal.Left = 16;
       this.m_pgbTotal.Top = 25;
       this.m_pgbTotal.Width = 300;
-      this.m_pgbTotal.Parent = (Control) this.m_frmProgressBar;
+      this.m_pgbTotal.Parent = this.m_frmProgressBar;
       this.m_pgbTotal.Value = 0;
       this.m_lblSubTypeInfo = new Label();
       this.m_lblSubTypeInfo.Width = 300;
       this.m_lblSubTypeInfo.Height = 18;
       this.m_lblSubTypeInfo.Left = 16;
       this.m_lblSubTypeInfo.Top = 52;
-      this.m_lblSubTypeInfo.Parent = (Control) this.m_frmProgressBar;
+      this.m_lblSubTypeInfo.Parent = this.m_frmProgressBar;
       this.m_pgbSubType = new ProgressBar();
       this.m_pgbSubType.Maximum = subTypeInfoList[0].Key;
       this.m_pgbSubType.Left = 16;
       this.m_pgbSubType.Top = 72;
       this.m_pgbSubType.Width = 300;
-      this.m_pgbSubType.Parent = (Control) this.m_frmProgressBar;
+      this.m_pgbSubType.Parent = this.m_frmProgressBar;
       this.m_pgbSubType.Value = 0;
       if (IsCancel)
       {
@@ -75,10 +75,10 @@ namespace TableTools.Utilities
         button.DialogResult = DialogResult.Cancel;
         button.Left = 242;
         button.Top = 102;
-        button.Parent = (Control) this.m_frmProgressBar;
+        button.Parent = this.m_frmProgressBar;
         button.Click += new EventHandler(this.btnCancel_Click);
       }
-      this.m_frmProgressBar.Show((IWin32Window) hWndRevit);
+      this.m_frmProgressBar.Show(hWndRevit);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

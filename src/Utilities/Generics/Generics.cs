@@ -23,7 +23,7 @@ namespace TableTools.Utilities.Generics
     public bool Equals(T x, T y) => this.f_equalsComparer != null && this.f_equalsComparer(x, y);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public int GetHashCode(T obj) => ((object) obj).ToString().GetHashCode();
+    public int GetHashCode(T obj) => obj.ToString().GetHashCode();
   }
 
   public class LevelComparer : IComparer<Autodesk.Revit.DB.Level>
