@@ -60,8 +60,8 @@ namespace TableTools.Tests
     [Fact]
     public void BothBitmapsAreEmbedded()
     {
-      Assert.Equal(new Size(16, 16), Resources.GetBitmapResource().Size);
-      Assert.Equal(new Size(16, 16), Resources.GetAlternateBitmapResource().Size);
+      Assert.Equal(new Size(16, 16), Resources.GetBackInterfaceBitmap().Size);
+      Assert.Equal(new Size(16, 16), Resources.GetReset01Bitmap().Size);
     }
   }
 }

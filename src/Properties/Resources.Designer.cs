@@ -39,13 +39,13 @@ namespace TableTools.Properties
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static Bitmap GetBitmapResource()
+    internal static Bitmap GetBackInterfaceBitmap()
     {
       return (Bitmap) TableTools.Properties.Resources.ResourceManager.GetObject("back_Interface", TableTools.Properties.Resources.s_resourceCulture);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static Bitmap GetAlternateBitmapResource()
+    internal static Bitmap GetReset01Bitmap()
     {
       return (Bitmap) TableTools.Properties.Resources.ResourceManager.GetObject("reset_01", TableTools.Properties.Resources.s_resourceCulture);
     }
