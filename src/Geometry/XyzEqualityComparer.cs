@@ -12,10 +12,10 @@ namespace TableTools.Geometry
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int GetHashCode(XYZ a)
     {
-      string str1 = a.X.ToString("0.0000");
-      string str2 = a.Y.ToString("0.0000");
-      string str3 = a.Z.ToString("0.0000");
-      return ("FaceComparer" + str1 + "_" + str2 + "_" + str3 + "_").GetHashCode();
+      string x = a.X.ToString("0.0000");
+      string y = a.Y.ToString("0.0000");
+      string z = a.Z.ToString("0.0000");
+      return ("FaceComparer" + x + "_" + y + "_" + z + "_").GetHashCode();
     }
   }
 }

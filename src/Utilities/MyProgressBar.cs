@@ -94,17 +94,17 @@ namespace TableTools.Utilities
         this.Dispose();
         return false;
       }
-      int num = this.GetStepIndex();
-      if (num != this.m_StepIndex)
+      int stepIndex = this.GetStepIndex();
+      if (stepIndex != this.m_StepIndex)
       {
-        this.m_StepIndex = num;
-        this.m_pgbSubType.Maximum = this.m_SubTypeList[num].Key;
+        this.m_StepIndex = stepIndex;
+        this.m_pgbSubType.Maximum = this.m_SubTypeList[stepIndex].Key;
         this.m_pgbSubType.Value = 0;
       }
       this.m_pgbTotal.Value += step;
       this.m_lblTotalInfo.Text = "正在执行生成施工图数据标注: " + (this.m_pgbTotal.Value * 100 / this.m_pgbTotal.Maximum).ToString() + " %";
       this.m_pgbSubType.Value += step;
-      string subType = this.m_SubTypeList[num].Value;
+      string subType = this.m_SubTypeList[stepIndex].Value;
       this.m_lblSubTypeInfo.Text = subType + " " + (this.m_pgbSubType.Value * 100 / this.m_pgbSubType.Maximum).ToString() + " %";
       Application.DoEvents();
       ++this.m_Value;
@@ -115,13 +115,12 @@ namespace TableTools.Utilities
     private int GetStepIndex()
     {
       int stepIndex = 0;
-      int num1 = this.m_Value;
+      int remaining = this.m_Value;
       foreach (KeyValuePair<int, string> subType in this.m_SubTypeList)
       {
-        int num2 = subType.Key;
-        if (num1 < num2)
+        if (remaining < subType.Key)
           return stepIndex;
-        num1 -= num2;
+        remaining -= subType.Key;
         ++stepIndex;
       }
       return stepIndex;

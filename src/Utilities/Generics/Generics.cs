@@ -58,16 +58,16 @@ namespace TableTools.Utilities.Generics
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int Compare(XYZ pt1, XYZ pt2)
     {
-      XYZ vector1 = this.m_refPoint - this.m_center;
-      XYZ vector2 = pt1 - this.m_center;
-      XYZ vector3 = pt2 - this.m_center;
-      double d1 = vector1.AngleOnPlaneTo(vector2, XYZ.BasisZ);
-      if (Math.Abs(d1 - Math.PI * 2.0) < 1E-06)
-        d1 = 0.0;
-      double d2 = vector1.AngleOnPlaneTo(vector3, XYZ.BasisZ);
-      if (Math.Abs(d2 - Math.PI * 2.0) < 1E-06)
-        d2 = 0.0;
-      return d1.CompareTo(d2);
+      XYZ refVector = this.m_refPoint - this.m_center;
+      XYZ vector1 = pt1 - this.m_center;
+      XYZ vector2 = pt2 - this.m_center;
+      double angle1 = refVector.AngleOnPlaneTo(vector1, XYZ.BasisZ);
+      if (Math.Abs(angle1 - Math.PI * 2.0) < 1E-06)
+        angle1 = 0.0;
+      double angle2 = refVector.AngleOnPlaneTo(vector2, XYZ.BasisZ);
+      if (Math.Abs(angle2 - Math.PI * 2.0) < 1E-06)
+        angle2 = 0.0;
+      return angle1.CompareTo(angle2);
     }
   }
 }
